@@ -1,0 +1,55 @@
+using UnityEngine;
+
+public class Button_Manager : MonoBehaviour {
+	public Player_Manager C_Player_Manager;
+	public Vector3 poxy;
+	public Vector3 Center_poxy;
+	float Power;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		Center_poxy = new Vector3 (GameObject.Find("Player").transform.position.x, GameObject.Find("Player").transform.position.y, 0);
+
+		if (Input.GetMouseButton(0)){
+
+			// Power grows by 0.02 each frame while the button is held.
+			Power += 0.02f;
+
+			poxy = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+
+			// Touches more than 4 world units left or right of x=0 are ignored.
+			if(poxy.x < 0 && poxy.x >= -4f){
+				
+				GameObject.Find("Player").transform.RotateAround(Center_poxy, Vector3.forward, 10);
+				GameObject.Find("Player").transform.Translate(Vector3.left * (2f + Power) * Time.deltaTime, Space.World);
+				
+			}
+
+			if(poxy.x >= 0 && poxy.x <= 4f){
+
+				GameObject.Find("Player").transform.RotateAround(Center_poxy, Vector3.forward, -10);
+				GameObject.Find("Player").transform.Translate(Vector3.right * (2f + Power) * Time.deltaTime, Space.World);
+
+			}
+		}
+
+		// Power drops back to 3 at 5, so push speed (2 + Power) cycles between 5 and 7 units/s.
+		if (Power >= 5f) {
+			Power = 3f;
+		}
+
+	}
+
+	/// <summary>
+	/// Unity calls this only for presses that started on this object's collider.
+	/// </summary>
+	void OnMouseUp(){
+		Power = 0;
+	}
+}
