@@ -115,14 +115,7 @@ public static class Program
 		while ((line = Console.ReadLine()) != null)
 		{
 			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-			if (words.Length == 3)
-			{
-				Input.mousePosition = new Vector3(float.Parse(words[0]), float.Parse(words[1]), 0f);
-				Input.mouseHeld = true;
-				Run(int.Parse(words[2]));
-				Input.mouseHeld = false;
-				Run(1);
-			}
+			if (words.Length == 3) Touch(float.Parse(words[0]), float.Parse(words[1]), int.Parse(words[2]));
 			else if (words.Length == 1) Run(int.Parse(words[0]));
 			GameObject player = GameObject.Find("Player"), label = GameObject.Find("total_score");
 			Console.WriteLine("{0}{1}{2}", Application.loadedLevelName,
@@ -131,7 +124,17 @@ public static class Program
 		}
 	}
 
-	static void Run(int frames)
+	/// <summary>Holds a touch at screen pixel (x, y) for that many frames, then lifts it for one more.</summary>
+	public static void Touch(float x, float y, int frames)
+	{
+		Input.mousePosition = new Vector3(x, y, 0f);
+		Input.mouseHeld = true;
+		Run(frames);
+		Input.mouseHeld = false;
+		Run(1);
+	}
+
+	public static void Run(int frames)
 	{
 		for (int i = 0; i < frames; i++) Engine.Frame();
 	}
