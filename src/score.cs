@@ -38,7 +38,7 @@ public class Score : MonoBehaviour {
 		if (GameObject.Find ("Player").transform.position.y <= -100) {
 
 			GooglePlayGames.PlayGamesPlatform.Activate();
-			Social.ReportScore(Total_Score, "LEADERBOARD_ID_PLACEHOLDER", (bool success) => {
+			Social.ReportScore(Total_Score, "LEADERBOARD_ID", (bool success) => {
 			});
 		}
 

@@ -55,7 +55,7 @@ public class JobTests
 	public void Job10_RankOpensTheLeaderboardThatScoreReportsTo()
 	{
 		Play();
-		Find("Player").position = Find("right_great_zone_1").position;
+		Find("Player").position = Find("left_great_zone_1").position;
 		Program.Run(1);
 		Crash();
 		Program.Run(1);
