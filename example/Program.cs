@@ -95,7 +95,7 @@ public static class Levels
 			zone.C_Plus_Score = plusScore;
 			typeof(Score).GetField("C_" + side + "_Great_Zone_" + n).SetValue(score, zone);
 			Make(side + "_pos_" + n, 3f * x, y + 1.5f);
-			Solid(side + "_pox_" + n, 5.3f * x, y);
+			Solid(side + "_pox_" + n, 5.3f * x, y, 0.5f, 0.5f);
 		}
 		Solid("left_hit_box_" + n, -3f, y, 0.5f, 0.5f).AddComponent<L>();
 		Solid("right_hit_box_" + n, 3f, y, 0.5f, 0.5f).AddComponent<R>();
