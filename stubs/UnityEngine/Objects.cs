@@ -1,6 +1,7 @@
 // Stand-in for Unity's scene objects and components: plain objects in one running scene (see Engine.cs), only the members the game and the host use.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -100,15 +101,7 @@ namespace UnityEngine
 		public float orthographicSize = 5f;
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
 
-		public static Camera main
-		{
-			get
-			{
-				foreach (GameObject o in Engine.objects)
-					if (o.GetComponent<Camera>() != null) return o.GetComponent<Camera>();
-				return null;
-			}
-		}
+		public static Camera main { get { return Engine.objects.Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null); } }
 
 		float UnitsPerPixel { get { return 2f * orthographicSize / Screen.height; } }
 
