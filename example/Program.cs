@@ -30,7 +30,7 @@ public static class Levels
 		return o;
 	}
 
-	static void Cameras()
+	static void MainCamera()
 	{
 		GameObject main = Make("Main Camera", 0f, 0f);
 		main.transform.position = new Vector3(0f, 0f, -10f);
@@ -39,7 +39,7 @@ public static class Levels
 
 	public static void Title()
 	{
-		Cameras();
+		MainCamera();
 		Make("GameStart", -10f, 3f);
 		Solid("But", -10f, -2f, 2f, 1f).AddComponent<Start_But>();
 		Make("title", 0f, 0f).AddComponent<Start1Manager>();
@@ -48,7 +48,7 @@ public static class Levels
 
 	public static void Tapandfly4()
 	{
-		Cameras();
+		MainCamera();
 		GameObject player = Solid("Player", 0f, 0f);
 		player.AddComponent<AudioSource>();
 		player.AddComponent<Player_Manager>().C_Explosion04b = Make("Explosion04b", 0f, 100f);

@@ -46,16 +46,18 @@ namespace UnityEngine
 				{
 					Collider a = colliders[i], b = colliders[j];
 					if (!a.Overlaps(b)) touching.Remove((a, b));
-					else if (!touching.Add((a, b))) continue;
-					else if (a.isTrigger || b.isTrigger)
+					else if (touching.Add((a, b)))
 					{
-						SendAll(a.gameObject, "OnTriggerEnter", b);
-						SendAll(b.gameObject, "OnTriggerEnter", a);
-					}
-					else
-					{
-						SendAll(a.gameObject, "OnCollisionEnter", new Collision(b.gameObject));
-						SendAll(b.gameObject, "OnCollisionEnter", new Collision(a.gameObject));
+						if (a.isTrigger || b.isTrigger)
+						{
+							SendAll(a.gameObject, "OnTriggerEnter", b);
+							SendAll(b.gameObject, "OnTriggerEnter", a);
+						}
+						else
+						{
+							SendAll(a.gameObject, "OnCollisionEnter", new Collision(b.gameObject));
+							SendAll(b.gameObject, "OnCollisionEnter", new Collision(a.gameObject));
+						}
 					}
 				}
 
