@@ -6,9 +6,10 @@ public class Player_Manager : MonoBehaviour {
 
 	/// <summary>
 	/// Plays the sound and spawns one explosion clone at the craft's position. The caller then
-	/// moves the craft away.
+	/// moves the craft away. A craft already parked at y = -100 has crashed, and nothing happens.
 	/// </summary>
 	private void byebye() {
+		if (this.transform.position.y <= -100f) return;
 		audio.Play();
 		// The prefab itself is moved before Instantiate so the clone appears at the craft. z = -3
 		// draws it in front of the craft's plane.
@@ -106,8 +107,8 @@ public class Player_Manager : MonoBehaviour {
 			this.transform.position = new Vector3(0f, -100f, 0f);
 		}
 
-		// These checks repeat the names above. One hit can therefore run byebye twice, giving two
-		// explosions and two sound starts.
+		// These checks repeat the names above. The craft is parked by then, so byebye does nothing
+		// the second time.
 		if(other.gameObject.name == "left_hit_box_1")
 		{			
 			byebye();

@@ -131,7 +131,8 @@ public class JobTests
 		Vector3 crash = place == "the top" ? new Vector3(0f, 6f, 0f) : Find(place).position;
 		player.position = crash;
 		Program.Run(1);
-		Assert.Contains("sound from Player", output.ToString());
+		Assert.Equal(1, output.ToString().Split("sound from Player").Length - 1);
+		Assert.Equal(1, output.ToString().Split("spawned Explosion04b").Length - 1);
 		Assert.Equal(new Vector3(crash.x, crash.y, -3f), Find("Explosion04b(Clone)").position);
 		Assert.Equal(new Vector3(0f, -100f, 0f), player.position);
 	}
