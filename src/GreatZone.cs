@@ -14,13 +14,13 @@ public class GreatZone : MonoBehaviour {
 		C_Shockwave.transform.position = 
 			new Vector3(transform.position.x, transform.position.y, -3f);
 
-		GameObject Hit_Obj = Instantiate(C_Shockwave) as GameObject;
+		Instantiate(C_Shockwave);
 
 
 		C_Plus_Score.transform.position = 
 			new Vector3(transform.position.x, transform.position.y, -3f);
 
-		GameObject score_Obj = Instantiate(C_Plus_Score) as GameObject;
+		Instantiate(C_Plus_Score);
 		
 		// Adds 3 per hit; the total is kept only on this component.
 		plus_Score +=3;

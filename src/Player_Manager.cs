@@ -14,7 +14,7 @@ public class Player_Manager : MonoBehaviour {
 		// The prefab itself is moved before Instantiate so the clone appears at the craft. z = -3
 		// draws it in front of the craft's plane.
 		C_Explosion04b.transform.position = new Vector3 (this.transform.position.x, this.transform.position.y, -3f);
-		GameObject Explosion = Instantiate (C_Explosion04b) as GameObject;
+		Instantiate (C_Explosion04b);
 	}
 
 	void Start()
