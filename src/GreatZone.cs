@@ -48,7 +48,7 @@ public class GreatZone : MonoBehaviour {
 		
 		if(other.gameObject.name == "Player"){
 			
-			transform.localScale = new Vector3 (0f, 0f, 0f);
+			transform.localScale = Vector3.zero;
 			
 			Great ();
 			

@@ -26,7 +26,7 @@ void OnTriggerEnter(Collider pc){
 		audio.Play ();
 		Score_Player++;
 
-		transform.localScale = new Vector3 (0f, 0f, 0f);
+		transform.localScale = Vector3.zero;
 	}
 	
 }

@@ -167,8 +167,8 @@ public class JobTests
 		Vector3 clone = new Vector3(greatZone.position.x, greatZone.position.y, -3f);
 		Assert.Equal(clone, Find("Shockwave(Clone)").position);
 		Assert.Equal(clone, Find("Plus_Score(Clone)").position);
-		Assert.Equal(new Vector3(0f, 0f, 0f), hitZone.localScale);
-		Assert.Equal(new Vector3(0f, 0f, 0f), greatZone.localScale);
+		Assert.Equal(Vector3.zero, hitZone.localScale);
+		Assert.Equal(Vector3.zero, greatZone.localScale);
 	}
 
 	[Fact]
@@ -180,7 +180,7 @@ public class JobTests
 		{
 			player.position = zone.position + new Vector3(zone == hitZone ? -0.8f : 0f, 0f, 0f);
 			Program.Run(1);
-			player.position = new Vector3(0f, 0f, 0f);
+			player.position = Vector3.zero;
 			Program.Run(1);
 		}
 		Assert.Equal(1, hitZone.GetComponent<Hit_zone>().Score_Player);
