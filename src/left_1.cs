@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class left_1 : MonoBehaviour {
 
-	public Vector3 left_pox_1;
+	public Vector3 left_pivot_1;
 
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class left_1 : MonoBehaviour {
 	{
 		// The pivot is re-read from left_pos_1 every frame, so moving that object moves the swing
 		// centre. z stays at the obstacle's own depth.
-		left_pox_1 = new Vector3 (GameObject.Find ("left_pos_1").transform.position.x, GameObject.Find ("left_pos_1").transform.position.y, this.transform.position.z);
+		left_pivot_1 = new Vector3 (GameObject.Find ("left_pos_1").transform.position.x, GameObject.Find ("left_pos_1").transform.position.y, this.transform.position.z);
 		
 		// total_power grows by 0.02 degrees per frame, so the swing speeds up until a turn resets
 		// it to 0.
@@ -66,6 +66,6 @@ public class left_1 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(left_pox_1, Vector3.forward, total_power);
+		this.transform.RotateAround(left_pivot_1, Vector3.forward, total_power);
 	}
 }

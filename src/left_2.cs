@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class left_2 : MonoBehaviour {
 
-	public Vector3 left_pox_2;
+	public Vector3 left_pivot_2;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class left_2 : MonoBehaviour {
 	{
 		// The pivot comes from left_pos_2 each frame, so moving that object moves where this
 		// obstacle swings. Depth is kept from the obstacle itself.
-		left_pox_2 = new Vector3 (GameObject.Find ("left_pos_2").transform.position.x, GameObject.Find ("left_pos_2").transform.position.y, this.transform.position.z);
+		left_pivot_2 = new Vector3 (GameObject.Find ("left_pos_2").transform.position.x, GameObject.Find ("left_pos_2").transform.position.y, this.transform.position.z);
 		
 		// The angle step grows 0.02 degrees per frame, so speed builds until the next turn zeroes
 		// it.
@@ -66,6 +66,6 @@ public class left_2 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(left_pox_2, Vector3.forward, total_power);
+		this.transform.RotateAround(left_pivot_2, Vector3.forward, total_power);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class left_3 : MonoBehaviour {
 
-	public Vector3 left_pox_3;
+	public Vector3 left_pivot_3;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class left_3 : MonoBehaviour {
 	{
 		// The pivot follows left_pos_3 every frame, so relocating that object relocates this
 		// swing. z comes from the obstacle.
-		left_pox_3 = new Vector3 (GameObject.Find ("left_pos_3").transform.position.x, GameObject.Find ("left_pos_3").transform.position.y, this.transform.position.z);
+		left_pivot_3 = new Vector3 (GameObject.Find ("left_pos_3").transform.position.x, GameObject.Find ("left_pos_3").transform.position.y, this.transform.position.z);
 		
 		// Each frame adds 0.02 degrees to the step, so the swing accelerates until a turn resets
 		// it to 0.
@@ -66,6 +66,6 @@ public class left_3 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(left_pox_3, Vector3.forward, total_power);
+		this.transform.RotateAround(left_pivot_3, Vector3.forward, total_power);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class left_4 : MonoBehaviour {
 
-	public Vector3 left_pox_4;
+	public Vector3 left_pivot_4;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class left_4 : MonoBehaviour {
 	{
 		// The pivot is taken from left_pos_4 each frame, so moving it moves the swing centre. z is
 		// kept from this obstacle.
-		left_pox_4 = new Vector3 (GameObject.Find ("left_pos_4").transform.position.x, GameObject.Find ("left_pos_4").transform.position.y, this.transform.position.z);
+		left_pivot_4 = new Vector3 (GameObject.Find ("left_pos_4").transform.position.x, GameObject.Find ("left_pos_4").transform.position.y, this.transform.position.z);
 		
 		// The step accumulates 0.02 degrees per frame, so rotation speeds up until a turn zeroes
 		// it.
@@ -66,6 +66,6 @@ public class left_4 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(left_pox_4, Vector3.forward, total_power);
+		this.transform.RotateAround(left_pivot_4, Vector3.forward, total_power);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class left_5 : MonoBehaviour {
 
-	public Vector3 left_pox_5;
+	public Vector3 left_pivot_5;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class left_5 : MonoBehaviour {
 	{
 		// left_pos_5 supplies the pivot each frame, so moving it shifts the swing. z stays at the
 		// obstacle's depth.
-		left_pox_5 = new Vector3 (GameObject.Find ("left_pos_5").transform.position.x, GameObject.Find ("left_pos_5").transform.position.y, this.transform.position.z);
+		left_pivot_5 = new Vector3 (GameObject.Find ("left_pos_5").transform.position.x, GameObject.Find ("left_pos_5").transform.position.y, this.transform.position.z);
 		
 		// The step gains 0.02 degrees per frame, so the swing accelerates until the next turn
 		// resets it.
@@ -66,6 +66,6 @@ public class left_5 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(left_pox_5, Vector3.forward, total_power);
+		this.transform.RotateAround(left_pivot_5, Vector3.forward, total_power);
 	}
 }

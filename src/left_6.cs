@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class left_6 : MonoBehaviour {
 
-	public Vector3 left_pox_6;
+	public Vector3 left_pivot_6;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class left_6 : MonoBehaviour {
 	{
 		// The pivot tracks left_pos_6 every frame, so moving that object moves this swing. z comes
 		// from the obstacle.
-		left_pox_6 = new Vector3 (GameObject.Find ("left_pos_6").transform.position.x, GameObject.Find ("left_pos_6").transform.position.y, this.transform.position.z);
+		left_pivot_6 = new Vector3 (GameObject.Find ("left_pos_6").transform.position.x, GameObject.Find ("left_pos_6").transform.position.y, this.transform.position.z);
 		
 		// Adding 0.02 degrees per frame makes the swing speed up until a turn sets the step back
 		// to 0.
@@ -66,6 +66,6 @@ public class left_6 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(left_pox_6, Vector3.forward, total_power);
+		this.transform.RotateAround(left_pivot_6, Vector3.forward, total_power);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class right_1 : MonoBehaviour {
 
-	public Vector3 right_pox_1;
+	public Vector3 right_pivot_1;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class right_1 : MonoBehaviour {
 	{
 		// The pivot is read from right_pos_1 each frame, so moving that object moves the swing. z
 		// stays at this obstacle's depth.
-		right_pox_1 = new Vector3 (GameObject.Find ("right_pos_1").transform.position.x, GameObject.Find ("right_pos_1").transform.position.y, this.transform.position.z);
+		right_pivot_1 = new Vector3 (GameObject.Find ("right_pos_1").transform.position.x, GameObject.Find ("right_pos_1").transform.position.y, this.transform.position.z);
 		
 		// The step rises 0.02 degrees per frame, so the swing accelerates until a turn zeroes it.
 		total_power += right_power + left_power;
@@ -65,6 +65,6 @@ public class right_1 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(right_pox_1, Vector3.forward, total_power);
+		this.transform.RotateAround(right_pivot_1, Vector3.forward, total_power);
 	}
 }

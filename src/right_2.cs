@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class right_2 : MonoBehaviour {
 
-	public Vector3 right_pox_2;
+	public Vector3 right_pivot_2;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class right_2 : MonoBehaviour {
 	{
 		// right_pos_2 gives the pivot every frame, so moving it moves this swing centre. z comes
 		// from the obstacle.
-		right_pox_2 = new Vector3 (GameObject.Find ("right_pos_2").transform.position.x, GameObject.Find ("right_pos_2").transform.position.y, this.transform.position.z);
+		right_pivot_2 = new Vector3 (GameObject.Find ("right_pos_2").transform.position.x, GameObject.Find ("right_pos_2").transform.position.y, this.transform.position.z);
 		
 		// A 0.02-degree gain per frame accelerates the swing until the next reversal resets it.
 		total_power += right_power + left_power;
@@ -65,6 +65,6 @@ public class right_2 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(right_pox_2, Vector3.forward, total_power);
+		this.transform.RotateAround(right_pivot_2, Vector3.forward, total_power);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class right_3 : MonoBehaviour {
 
-	public Vector3 right_pox_3;
+	public Vector3 right_pivot_3;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class right_3 : MonoBehaviour {
 	{
 		// The pivot comes from right_pos_3 each frame, so relocating that object relocates this
 		// swing. Depth is kept.
-		right_pox_3 = new Vector3 (GameObject.Find ("right_pos_3").transform.position.x, GameObject.Find ("right_pos_3").transform.position.y, this.transform.position.z);
+		right_pivot_3 = new Vector3 (GameObject.Find ("right_pos_3").transform.position.x, GameObject.Find ("right_pos_3").transform.position.y, this.transform.position.z);
 		
 		// The step grows 0.02 degrees per frame, so rotation speeds up until a turn clears it.
 		total_power += right_power + left_power;
@@ -65,6 +65,6 @@ public class right_3 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(right_pox_3, Vector3.forward, total_power);
+		this.transform.RotateAround(right_pivot_3, Vector3.forward, total_power);
 	}
 }

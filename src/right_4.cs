@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class right_4 : MonoBehaviour {
 
-	public Vector3 right_pox_4;
+	public Vector3 right_pivot_4;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class right_4 : MonoBehaviour {
 	{
 		// The pivot is re-read from right_pos_4 each frame, so moving that object moves the swing.
 		// z is the obstacle's own.
-		right_pox_4 = new Vector3 (GameObject.Find ("right_pos_4").transform.position.x, GameObject.Find ("right_pos_4").transform.position.y, this.transform.position.z);
+		right_pivot_4 = new Vector3 (GameObject.Find ("right_pos_4").transform.position.x, GameObject.Find ("right_pos_4").transform.position.y, this.transform.position.z);
 		
 		// Each frame adds 0.02 degrees, so the swing accelerates until a reversal resets it to 0.
 		total_power += right_power + left_power;
@@ -65,6 +65,6 @@ public class right_4 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(right_pox_4, Vector3.forward, total_power);
+		this.transform.RotateAround(right_pivot_4, Vector3.forward, total_power);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class right_5 : MonoBehaviour {
 
-	public Vector3 right_pox_5;
+	public Vector3 right_pivot_5;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class right_5 : MonoBehaviour {
 	{
 		// The pivot follows right_pos_5 every frame, so moving it moves the swing centre. z stays
 		// at this obstacle's depth.
-		right_pox_5 = new Vector3 (GameObject.Find ("right_pos_5").transform.position.x, GameObject.Find ("right_pos_5").transform.position.y, this.transform.position.z);
+		right_pivot_5 = new Vector3 (GameObject.Find ("right_pos_5").transform.position.x, GameObject.Find ("right_pos_5").transform.position.y, this.transform.position.z);
 		
 		// The step climbs 0.02 degrees per frame, so speed builds until a turn resets it.
 		total_power += right_power + left_power;
@@ -65,6 +65,6 @@ public class right_5 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(right_pox_5, Vector3.forward, total_power);
+		this.transform.RotateAround(right_pivot_5, Vector3.forward, total_power);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class right_6 : MonoBehaviour {
 
-	public Vector3 right_pox_6;
+	public Vector3 right_pivot_6;
 	
 	bool Check_right_power;
 	bool Check_left_power;
@@ -23,7 +23,7 @@ public class right_6 : MonoBehaviour {
 	{
 		// right_pos_6 supplies the pivot each frame, so moving it moves this swing. z stays at the
 		// obstacle's depth.
-		right_pox_6 = new Vector3 (GameObject.Find ("right_pos_6").transform.position.x, GameObject.Find ("right_pos_6").transform.position.y, this.transform.position.z);
+		right_pivot_6 = new Vector3 (GameObject.Find ("right_pos_6").transform.position.x, GameObject.Find ("right_pos_6").transform.position.y, this.transform.position.z);
 		
 		// The step grows 0.02 degrees per frame, so the swing accelerates until the next turn
 		// zeroes it.
@@ -66,6 +66,6 @@ public class right_6 : MonoBehaviour {
 			}
 		}
 		
-		this.transform.RotateAround(right_pox_6, Vector3.forward, total_power);
+		this.transform.RotateAround(right_pivot_6, Vector3.forward, total_power);
 	}
 }
