@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The jobs of the game, one test each (numbered as in the job list), on the levels that the start builds.</summary>
+/// <summary>The jobs of the game, one test each, on the levels that the start builds.</summary>
 public class JobTests
 {
 	readonly StringWriter output = new StringWriter();
@@ -35,7 +35,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job1_TitleAndButtonSlideInFasterEachFrameAndStopAtZero()
+	public void TitleAndButtonSlideInFasterEachFrameAndStopAtZero()
 	{
 		Transform title = Find("GameStart"), button = Find("But");
 		float step = 0f;
@@ -52,7 +52,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job2_TheButtonStartsTheGameOnlyOnceItStandsAtZero()
+	public void TheButtonStartsTheGameOnlyOnceItStandsAtZero()
 	{
 		Program.Run(40);
 		Vector3 button = Camera.main.WorldToScreenPoint(Find("But").position);
@@ -80,7 +80,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job3_AHeldTouchTurnsAndPushesThePlayerFasterEachFrameAndReleaseResetsPower()
+	public void AHeldTouchTurnsAndPushesThePlayerFasterEachFrameAndReleaseResetsPower()
 	{
 		Play();
 		Assert.Equal(-(2f + 0.4f) / 60f, StepAfter(-2f, 20), 4);
@@ -89,7 +89,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job3_TouchesBeyondFourUnitsAreIgnoredAndPowerDropsBackToThreeAtFive()
+	public void TouchesBeyondFourUnitsAreIgnoredAndPowerDropsBackToThreeAtFive()
 	{
 		Play();
 		Assert.Equal(0f, StepAfter(-4.5f, 5));
@@ -99,7 +99,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job4_EachObstacleSwingsAboutItsPivotAndTurnsBackAtRotationZPointSix()
+	public void EachObstacleSwingsAboutItsPivotAndTurnsBackAtRotationZPointSix()
 	{
 		Play();
 		float[] highest = new float[12], lowest = new float[12];
@@ -124,7 +124,7 @@ public class JobTests
 	[InlineData("Down_Zone")]
 	[InlineData("right_hit_box_4")]
 	[InlineData("the top")]
-	public void Job5_ACrashPlaysTheSoundSpawnsAnExplosionAndParksThePlayer(string place)
+	public void ACrashPlaysTheSoundSpawnsAnExplosionAndParksThePlayer(string place)
 	{
 		Play();
 		Transform player = Find("Player");
@@ -138,7 +138,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job6_APortalPutsThePlayerBesideItsPartner()
+	public void APortalPutsThePlayerBesideItsPartner()
 	{
 		Play();
 		Transform player = Find("Player");
@@ -153,7 +153,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job7_ZonesCountWhenPassedAndShrink()
+	public void ZonesCountWhenPassedAndShrink()
 	{
 		Play();
 		Transform player = Find("Player"), hitZone = Find("hit_zone_3"), greatZone = Find("right_great_zone_5");
@@ -172,7 +172,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job7_AShrunkZoneIsNotCountedAgainAndGetsItsSizeBackAtSixAndAHalf()
+	public void AShrunkZoneIsNotCountedAgainAndGetsItsSizeBackAtSixAndAHalf()
 	{
 		Play();
 		Transform player = Find("Player"), hitZone = Find("hit_zone_1"), greatZone = Find("left_great_zone_1");
@@ -192,7 +192,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job8_TheLabelShowsTheTotalOfAllEighteenZones()
+	public void TheLabelShowsTheTotalOfAllEighteenZones()
 	{
 		Play();
 		for (int n = 1; n <= 6; n++)
@@ -206,7 +206,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job9_AfterACrashThePanelsSlideInFasterEachFrameAndTheTotalIsReported()
+	public void AfterACrashThePanelsSlideInFasterEachFrameAndTheTotalIsReported()
 	{
 		Play();
 		Find("Player").position = Find("left_great_zone_2").position;
@@ -228,7 +228,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job10_RankOpensTheLeaderboardThatScoreReportsTo()
+	public void RankOpensTheLeaderboardThatScoreReportsTo()
 	{
 		Play();
 		Find("Player").position = Find("left_great_zone_1").position;
@@ -240,7 +240,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job10_WhenSignInIsRefusedRankTriesOnceMoreAndOpensNothing()
+	public void WhenSignInIsRefusedRankTriesOnceMoreAndOpensNothing()
 	{
 		Play();
 		PlayGamesPlatform.Instance.refusesSignIn = true;
@@ -250,7 +250,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job11_ReSetTurnsOnTheDebugLogActivatesPlayGamesAndSignsIn()
+	public void ReSetTurnsOnTheDebugLogActivatesPlayGamesAndSignsIn()
 	{
 		PlayGamesPlatform.DebugLogEnabled = false;
 		Social.Active = null;
@@ -261,7 +261,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job12_TheViewportCameraCoversTheScreenBetweenItsCorners()
+	public void TheViewportCameraCoversTheScreenBetweenItsCorners()
 	{
 		Play();
 		Program.Run(1);
@@ -274,7 +274,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job13_TheTiledSpriteIsAlwaysTiled()
+	public void TheTiledSpriteIsAlwaysTiled()
 	{
 		Play();
 		Assert.Equal(UISlicedSprite.Type.Tiled, Find("background").GetComponent<UISlicedSprite>().type);
